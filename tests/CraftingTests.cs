@@ -12,12 +12,8 @@ namespace Tests
 {
     public class CraftingTests
     {
+        private readonly List<Item> items = Server.Load(typeof(CarvingTableLANNEVANObject).Assembly);
         private readonly Server server = new Server();
-
-        public CraftingTests()
-        {
-            Server.Load(typeof(CarvingTableLANNEVANObject).Assembly);
-        }
 
         private Craft CarvingTable(int woodworking, int efficiency, int speed)
         {

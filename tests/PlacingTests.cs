@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Eco.Gameplay.Components;
 using Eco.Gameplay.Components.Auth;
@@ -11,12 +12,8 @@ namespace Tests
 {
     public class PlacingTests
     {
+        private readonly List<Item> items = Server.Load(typeof(CarvingTableLANNEVANObject).Assembly);
         private readonly Server server = new Server();
-
-        public PlacingTests()
-        {
-            Server.Load(typeof(CarvingTableLANNEVANObject).Assembly);
-        }
 
         [Fact]
         public void CarvingTablePlacesOnlyInARoomOfVolume25()
@@ -35,7 +32,7 @@ namespace Tests
         [Fact]
         public void ChessPiecesPlaceOutdoorsOnFreeGround()
         {
-            var pieces = Server.Load(typeof(CarvingTableLANNEVANObject).Assembly).Where(i => !(i is CarvingTableLANNEVANItem)).ToList();
+            var pieces = this.items.Where(i => !(i is CarvingTableLANNEVANItem)).ToList();
             Assert.Equal(12, pieces.Count);
             for (var x = 0; x < pieces.Count; x++)
             {
