@@ -38,11 +38,11 @@ namespace Example
             Craft(server, typeof(CarvingTableLANNEVANObject), typeof(StoneKingLANNEVANRecipe), "Stoneworking 3", new Dictionary<Type, int> { [typeof(StoneworkingSkill)] = 3 });
             Craft(server, typeof(CarvingTableLANNEVANObject), typeof(StoneKingLANNEVANRecipe), "Stoneworking 4", new Dictionary<Type, int> { [typeof(StoneworkingSkill)] = 4 });
             Craft(server, typeof(CarpentryTableObject), typeof(StoneKingLANNEVANRecipe), "Stoneworking 4", new Dictionary<Type, int> { [typeof(StoneworkingSkill)] = 4 });
-            foreach (var side in new[] { ("recipe", SkillModifiedValueManager.ObjectBenefits), ("skill", SkillModifiedValueManager.SkillBenefits) })
+            foreach (var side in new[] { (Name: "recipe", Benefits: SkillModifiedValueManager.ObjectBenefits), (Name: "skill", Benefits: SkillModifiedValueManager.SkillBenefits) })
             {
-                foreach (var benefit in side.Item2.SelectMany(p => p.Value.Select(b => (p.Key, b.Link, b.Value))))
+                foreach (var benefit in side.Benefits.SelectMany(p => p.Value.Select(b => (p.Key, b.Link, b.Value))))
                 {
-                    Console.WriteLine($"  benefit for {side.Item1} {benefit.Key.Name}: {benefit.Link} {benefit.Value.Name}, {benefit.Value.GetValue(0)} min at level 0 of {benefit.Value.Skill.Name}");
+                    Console.WriteLine($"  benefit for {side.Name} {benefit.Key.Name}: {benefit.Link} {benefit.Value.Name}, {benefit.Value.GetValue(0)} min at level 0 of {benefit.Value.Skill.Name}");
                 }
             }
 
